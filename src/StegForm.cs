@@ -1,0 +1,363 @@
+using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Drawing;
+using System.Windows.Forms;
+
+namespace Steganographer
+{
+    /// <summary>
+    /// "Steganographic" program.  Designed to read and write binary message data into
+    /// the LSB of an image.
+    /// </summary>
+    public partial class StegForm : Form
+    {
+        /// <summary>
+        /// Defining these text strings as constants allows us to use them as the base for updating
+        /// info labels (which we reset if the mouse moves off the active images, to avoid inaccuracy)
+        /// </summary>
+        private const string ATEXT = "A: ";
+        private const string RTEXT = "R: ";
+        private const string GTEXT = "G: ";
+        private const string BTEXT = "B: ";
+        private const string VTEXT = "V: ";
+
+        private const string TTEXT = "T: ";
+        private const string XTEXT = "X: ";
+        private const string YTEXT = "Y: ";
+
+        // upper limit on the number of characters written or read
+        private const int MAX_LENGTH = 5000;
+        /// <summary>
+        /// Both stay 0 until an image is opened. The writer returns early until then, because bits
+        /// is still null.
+        /// </summary>
+        private int maxX;
+        private int maxY;
+        /// <summary>
+        /// code receives the message and is the image that gets saved. orig is an untouched clone
+        /// that supplies the pixel values for writing and the bits for reading. bits and readBits
+        /// only show the bits.
+        /// </summary>
+        private Bitmap bits;
+        private Bitmap code;
+        private Bitmap orig;
+        private Bitmap readBits;
+
+        public StegForm()
+        {
+            InitializeComponent();
+
+            // begin background timer for updating info text
+            loopTimer.Start(); 
+        }
+
+        /// <summary>
+        /// Reads the input (mostly raw characters at this point) from inputBox, converts it into binary,
+        /// writes it into the LSB of the image and produces a visible representation of those bits.
+        /// Each character is spread over two pixels, four bits per pixel.
+        /// </summary>
+        public void UpdateBitImage()
+        {
+            // without the image to read from/write to, we cannot continue
+            if (bits == null)
+                return;
+
+            string input = inputBox.Text;
+
+              // start at 0,0 and proceed iteratively along the image
+            int x = -1, y = 0;
+
+            // each character takes two pixels, we limit it for performance
+            for (int i = 0; i < Math.Min(input.Length, MAX_LENGTH); i++)
+            {
+                // Starting x at -1 makes the first step land on 0,0. With maxX=100, x=99 steps to
+                // 100, which adds 1 to y and wraps x to 0.
+                x  += 1;
+                y  += x / maxX;
+                x  %= maxX;
+                // notify if we run past the last pixel
+                if (y >= maxY)
+                {
+                    // The loop keeps going after this, so every remaining character reaches this
+                    // branch again.
+                    MessageBox.Show("Notice", "Out of space!", MessageBoxButtons.OK);
+                }
+                else
+                {
+                    // convert the character to a binary representation, and pad it
+                    string intString = Convert.ToString((int)input[i], 2).PadLeft(8, '0');
+                    // The top bit of each nibble goes into the alpha LSB inverted, and the reader
+                    // inverts it back. For 7-bit characters the first pixel therefore keeps an
+                    // alpha of 255. Example: 'A' is 01000001, which gives term1=1, r1=1, g1=0,
+                    // b1=0 and term2=1, r2=0, g2=0, b2=1.
+                    int term1 = 1 - (intString[0] - '0'), term2 = 1 - (intString[4] - '0');
+                    int r1 = intString[1] - '0', r2 = intString[5] - '0';
+                    int g1 = intString[2] - '0', g2 = intString[6] - '0';
+                    int b1 = intString[3] - '0', b2 = intString[7] - '0';
+
+                    Color orgPixel = orig.GetPixel(x, y);
+                    // Halving and doubling clears the LSB before the bit is added. For example,
+                    // 201/2*2 = 200, so a bit of 1 gives 201 and a bit of 0 gives 200.
+                    Color color = Color.FromArgb(orgPixel.A / 2 * 2 + term1, orgPixel.R / 2 * 2 + r1, orgPixel.G / 2 * 2 + g1, orgPixel.B / 2 * 2 + b1);
+                    code.SetPixel(x, y, color);
+
+                    // Alpha is 255 when term is 1 and 127 when term is 0. Each colour channel is
+                    // fully on for a 1 bit and off for a 0 bit.
+                    color = Color.FromArgb(term1 * 128 + 127, r1 * 255, g1 * 255, b1 * 255);
+                    bits.SetPixel(x, y, color);
+
+                    x += 1;
+                    y += x / maxX;
+                    x %= maxX;
+                    // add second half of the character if there's enough space
+                    if (y >= maxY)
+                    {
+                        MessageBox.Show("Notice", "Out of space!", MessageBoxButtons.OK);
+                    }
+                    else
+                    {
+                        orgPixel = orig.GetPixel(x, y);
+                        color = Color.FromArgb(orgPixel.A / 2 * 2 + term2, orgPixel.R / 2 * 2 + r2, orgPixel.G / 2 * 2 + g2, orgPixel.B / 2 * 2 + b2);
+                        code.SetPixel(x, y, color);
+
+                        color = Color.FromArgb(term2 * 128 + 127, r2 * 255, g2 * 255, b2 * 255);
+                        bits.SetPixel(x, y, color);
+                    }
+                }
+            }
+
+            // restore the pixel after the message and clear its bit representation
+            x += 1;
+            y += x / maxX;
+            x %= maxX;
+            // With empty input this restores pixel 0,0.
+            if (y < maxY)
+            {
+                Color lastPixel = orig.GetPixel(x, y);
+                code.SetPixel(x, y, lastPixel);
+                bits.SetPixel(x, y, Color.FromArgb(0, 0, 0, 0));
+            }
+
+            codeBox.Image = code;
+            bitsBox.Image = bits;
+        }
+
+        /// <summary>
+        /// Reads the LSB for each ARGB value for each pixel in the image passed in, and produces
+        /// a binary string that is then converted into raw chars
+        /// 
+        /// Images that carry no message will produce a jumbled mess of characters.
+        /// </summary>
+        private void DecodeBitImage()
+        {
+            List<Byte> bytes = new List<Byte>();
+
+            // start at 0,0 and proceed iteratively along the image
+            int x = -1, y = 0;
+
+            // calculate number of readable characters
+            int numOfChars = maxX * maxY / 2;
+
+            // prepare intermediate values
+            int term1, term2, r1, g1, b1, r2, g2, b2;
+            string byteString;
+
+            // There is no length marker or terminator. Up to MAX_LENGTH characters are always
+            // read, two pixels each. For example, a 100x50 image gives 2500.
+            for (int i = 0; i < Math.Min(numOfChars, MAX_LENGTH); i++)
+            {
+                // get the first color
+                x += 1;
+                y += x / maxX;
+                x %= maxX;
+                // Reads from orig, so the message shown is the one in the opened file, not the
+                // text being typed.
+                Color orgPixel = orig.GetPixel(x, y);
+                term1 = orgPixel.A % 2;
+                r1 = orgPixel.R % 2;
+                g1 = orgPixel.G % 2;
+                b1 = orgPixel.B % 2;
+
+                Color color = Color.FromArgb(term1 * 128 + 127, r1 * 255, g1 * 255, b1 * 255);
+                readBits.SetPixel(x, y, color);
+
+                // get the second color
+                x += 1;
+                y += x / maxX;
+                x %= maxX;
+                orgPixel = orig.GetPixel(x, y);
+                term2 = orgPixel.A % 2;
+                r2 = orgPixel.R % 2;
+                g2 = orgPixel.G % 2;
+                b2 = orgPixel.B % 2;
+
+                color = Color.FromArgb(term2 * 128 + 127, r2 * 255, g2 * 255, b2 * 255);
+                readBits.SetPixel(x, y, color);
+
+                byteString = "";
+                // Undoes the inversion of the alpha bit applied by the writer, keeping the most
+                // significant bit first.
+                byteString += (1 - term1);
+                byteString += r1;
+                byteString += g1;
+                byteString += b1;
+                byteString += (1 - term2);
+                byteString += r2;
+                byteString += g2;
+                byteString += b2;
+
+                bytes.Add(Convert.ToByte(byteString, 2));
+            }
+
+            readBitsBox.Image = readBits;
+            // The ASCII decoder turns bytes above 127 into '?'.
+            outputBox.Text = System.Text.Encoding.ASCII.GetString(bytes.ToArray());
+        }
+
+        /// <summary>
+        /// As the input to generate the bit-representation changes, that should be reflected in the output
+        /// representation for the sake of immediate feedback
+        /// </summary>
+        private void inputBox_TextChanged(object sender, EventArgs e)
+        {
+            UpdateBitImage();
+        }
+
+        /// <summary>
+        /// When the user finishes opening an image, we get this event, copy the image into separate bitmaps
+        /// for modification, and prepare the reading and writing areas for immediate testing of
+        /// the input in inputBox, and output in outputBox
+        /// </summary>
+        private void openFileDialog1_FileOk(object sender, CancelEventArgs e)
+        {
+            // write -> original image
+            code = new Bitmap(openFileDialog1.FileName, false);
+            codeBox.Image = code;
+
+            // The clone keeps the loaded pixels intact while code is being overwritten.
+            orig = (Bitmap) code.Clone();
+            origBox.Image = code;
+
+            // write -> updated image
+            maxX = code.Size.Width;
+            maxY = code.Size.Height;
+            // The ARGB format lets the bit view use its alpha channel.
+            bits = new Bitmap(maxX, maxY, System.Drawing.Imaging.PixelFormat.Format32bppArgb);
+            bitsBox.Image = bits;
+
+            // read -> original image
+            readCodeBox.Image = orig;
+
+            // read -> updated image
+            readBits = new Bitmap(maxX, maxY, System.Drawing.Imaging.PixelFormat.Format32bppArgb);
+            readBitsBox.Image = readBits;
+
+            // maxX, maxY and the bitmaps must be set before this, or the writer returns early or
+            // indexes the wrong size.
+            UpdateBitImage();
+            DecodeBitImage();
+        }
+
+        /// <summary>
+        /// Begin process of opening a file that can be observed for altered LSB values
+        /// </summary>
+        private void openButton_Click(object sender, EventArgs e)
+        {
+            openFileDialog1.ShowDialog();
+        }
+
+        /// <summary>
+        /// Save the encoded image as PNG under the chosen filename
+        /// </summary>
+        private void saveFileDialog1_FileOk(object sender, CancelEventArgs e)
+        {
+            // PNG is lossless, so the written low bits survive saving. A lossy format would change
+            // them.
+            code.Save(saveFileDialog1.FileName, System.Drawing.Imaging.ImageFormat.Png);
+        }
+
+        /// <summary>
+        /// Initiate saving the output image file
+        /// </summary>
+        private void saveButton_Click(object sender, EventArgs e)
+        {
+            saveFileDialog1.ShowDialog();
+        }
+
+        /// <summary>
+        /// For all mouse-sensitive picture boxes, update info text on the labels below at the bottom
+        /// of the form
+        /// </summary>
+        private void PictureBox_MouseMove(object sender, MouseEventArgs e)
+        {
+            if (sender == null || !(sender is PictureBox))
+                return;
+
+            PictureBox pb = sender as PictureBox;
+
+            if (!((pb as PictureBox).Image is Bitmap))
+                return;
+
+            // get a hold on the picturebox and its current pointer
+            Point point = pb.PointToClient(Cursor.Position);
+
+            // ignore positions outside the image
+            Bitmap image = pb.Image as Bitmap;
+            // GetPixel throws for coordinates outside the bitmap. The pointer can be inside the
+            // box but past the image.
+            if (point.X < 0 || point.Y < 0 || point.X >= image.Width || point.Y >= image.Height)
+                return;
+
+            // get the color for the current position
+            Color color = (pb.Image as Bitmap).GetPixel(point.X, point.Y);
+            
+            // collect the least significant bit of each channel
+            string v = "";
+            // This shows the stored alpha bit, which for written text is the inverse of the
+            // message bit.
+            v += (color.A % 2);
+            v += (color.R % 2);
+            v += (color.G % 2);
+            v += (color.B % 2);
+            aLabel.Text = ATEXT + Convert.ToString(color.A).PadLeft(3, '0');
+            rLabel.Text = RTEXT + Convert.ToString(color.R).PadLeft(3, '0');
+            gLabel.Text = GTEXT + Convert.ToString(color.G).PadLeft(3, '0');
+            bLabel.Text = BTEXT + Convert.ToString(color.B).PadLeft(3, '0');
+
+            vLabel.Text = VTEXT + v;
+            // set linear coordinates (all pixels in a row, and proceed to next row)
+            tLabel.Text = TTEXT + Convert.ToString(maxX * point.Y + point.X).PadLeft(10, '0');
+
+            // set relative coordinates
+            xLabel.Text = XTEXT + Convert.ToString(point.X).PadLeft(5, '0');
+            yLabel.Text = YTEXT + Convert.ToString(point.Y).PadLeft(5, '0');
+        }
+
+        /// <summary>
+        /// Whenever the mouse leaves the bounds of our picture boxes, reset the info text
+        /// </summary>
+        private void loopTimer_Tick(object sender, EventArgs e)
+        {
+            // implicitly clear exact bounds of imageboxes
+            Point point = codeBox.PointToClient(Cursor.Position);
+            bool contains1 = bitsBox.ClientRectangle.Contains(point),
+                 contains2 = origBox.ClientRectangle.Contains(point),
+                 contains3 = codeBox.ClientRectangle.Contains(point),
+                 contains4 = readCodeBox.ClientRectangle.Contains(point),
+                 contains5 = readBitsBox.ClientRectangle.Contains(point);
+            // The labels keep only their constant prefixes while the pointer is outside every box.
+            if (!contains1 && !contains2 && !contains3 && !contains4 && !contains5)
+            {
+                aLabel.Text = ATEXT;
+                rLabel.Text = RTEXT;
+                gLabel.Text = GTEXT;
+                bLabel.Text = BTEXT;
+                vLabel.Text = VTEXT;
+                tLabel.Text = TTEXT;
+                xLabel.Text = XTEXT;
+                yLabel.Text = YTEXT;
+            }
+        }
+    }
+}
