@@ -237,7 +237,7 @@ namespace Steganographer
 
             // The clone keeps the loaded pixels intact while code is being overwritten.
             orig = (Bitmap) code.Clone();
-            origBox.Image = code;
+            origBox.Image = orig;
 
             // write -> updated image
             maxX = code.Size.Width;
