@@ -340,12 +340,12 @@ namespace Steganographer
         private void loopTimer_Tick(object sender, EventArgs e)
         {
             // implicitly clear exact bounds of imageboxes
-            Point point = codeBox.PointToClient(Cursor.Position);
-            bool contains1 = bitsBox.ClientRectangle.Contains(point),
-                 contains2 = origBox.ClientRectangle.Contains(point),
-                 contains3 = codeBox.ClientRectangle.Contains(point),
-                 contains4 = readCodeBox.ClientRectangle.Contains(point),
-                 contains5 = readBitsBox.ClientRectangle.Contains(point);
+            Point point = Cursor.Position;
+            bool contains1 = bitsBox.ClientRectangle.Contains(bitsBox.PointToClient(point)),
+                 contains2 = origBox.ClientRectangle.Contains(origBox.PointToClient(point)),
+                 contains3 = codeBox.ClientRectangle.Contains(codeBox.PointToClient(point)),
+                 contains4 = readCodeBox.ClientRectangle.Contains(readCodeBox.PointToClient(point)),
+                 contains5 = readBitsBox.ClientRectangle.Contains(readBitsBox.PointToClient(point));
             // The labels keep only their constant prefixes while the pointer is outside every box.
             if (!contains1 && !contains2 && !contains3 && !contains4 && !contains5)
             {
