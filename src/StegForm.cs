@@ -79,9 +79,9 @@ namespace Steganographer
                 // notify if we run past the last pixel
                 if (y >= maxY)
                 {
-                    // The loop keeps going after this, so every remaining character reaches this
-                    // branch again.
-                    MessageBox.Show("Notice", "Out of space!", MessageBoxButtons.OK);
+                    // notify once and stop writing
+                    MessageBox.Show("Out of space!", "Notice", MessageBoxButtons.OK);
+                    break;
                 }
                 else
                 {
@@ -113,7 +113,8 @@ namespace Steganographer
                     // add second half of the character if there's enough space
                     if (y >= maxY)
                     {
-                        MessageBox.Show("Notice", "Out of space!", MessageBoxButtons.OK);
+                        MessageBox.Show("Out of space!", "Notice", MessageBoxButtons.OK);
+                        break;
                     }
                     else
                     {
