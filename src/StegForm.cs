@@ -342,11 +342,11 @@ namespace Steganographer
         {
             // implicitly clear exact bounds of imageboxes
             Point point = Cursor.Position;
-            bool contains1 = bitsBox.ClientRectangle.Contains(bitsBox.PointToClient(point)),
-                 contains2 = origBox.ClientRectangle.Contains(origBox.PointToClient(point)),
-                 contains3 = codeBox.ClientRectangle.Contains(codeBox.PointToClient(point)),
-                 contains4 = readCodeBox.ClientRectangle.Contains(readCodeBox.PointToClient(point)),
-                 contains5 = readBitsBox.ClientRectangle.Contains(readBitsBox.PointToClient(point));
+            bool contains1 = bitsBox.Visible && bitsBox.ClientRectangle.Contains(bitsBox.PointToClient(point)),
+                 contains2 = origBox.Visible && origBox.ClientRectangle.Contains(origBox.PointToClient(point)),
+                 contains3 = codeBox.Visible && codeBox.ClientRectangle.Contains(codeBox.PointToClient(point)),
+                 contains4 = readCodeBox.Visible && readCodeBox.ClientRectangle.Contains(readCodeBox.PointToClient(point)),
+                 contains5 = readBitsBox.Visible && readBitsBox.ClientRectangle.Contains(readBitsBox.PointToClient(point));
             // The labels keep only their constant prefixes while the pointer is outside every box.
             if (!contains1 && !contains2 && !contains3 && !contains4 && !contains5)
             {

@@ -190,9 +190,9 @@ namespace Steganographer.Tests
                 Call(form, "loopTimer_Tick", null, EventArgs.Empty);
                 Assert.Equal("X: 00003", Get<Label>(form, "xLabel").Text);
 
-                // and clears it to the bare prefixes once the pointer is off every box, here in the
-                // form's bottom right corner, beside the labels
-                Cursor.Position = form.PointToScreen(new Point(590, 568));
+                // and clears it to the bare prefixes once the pointer is off every box it can see:
+                // a box on the hidden Read tab does not count
+                Cursor.Position = Get<PictureBox>(form, "readCodeBox").PointToScreen(new Point(2, 2));
                 Call(form, "loopTimer_Tick", null, EventArgs.Empty);
                 for (int i = 0; i < labels.Length; i++)
                     Assert.Equal(shown[i].Substring(0, 3), Get<Label>(form, labels[i]).Text);
