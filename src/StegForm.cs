@@ -283,6 +283,10 @@ namespace Steganographer
         /// </summary>
         private void saveButton_Click(object sender, EventArgs e)
         {
+            // without an opened image there is nothing to save
+            if (code == null)
+                return;
+
             saveFileDialog1.ShowDialog();
         }
 

@@ -53,6 +53,29 @@ namespace Steganographer.Tests
             return path;
         }
 
+        /// <summary>Runs the action while a timer closes each other window that opens; returns their captions.</summary>
+        private static List<string> CloseWindows(StegForm form, Action action)
+        {
+            List<string> captions = new List<string>();
+            using (Timer closer = new Timer { Interval = 50 })
+            {
+                closer.Tick += (sender, e) =>
+                {
+                    foreach (Form open in Application.OpenForms)
+                        if (open != form)
+                        {
+                            captions.Add(open.Text);
+                            open.Close();
+                            return;
+                        }
+                };
+                closer.Start();
+                action();
+                closer.Stop();
+            }
+            return captions;
+        }
+
         private static void Open(StegForm form, string path)
         {
             Get<OpenFileDialog>(form, "openFileDialog1").FileName = path;
@@ -119,24 +142,10 @@ namespace Steganographer.Tests
         public void Write_PastTheLastPixel_NotifiesOnceAndWritesWhatFits()
         {
             using (StegForm form = new StegForm())
-            using (Timer closer = new Timer { Interval = 50 })
             {
                 // a 4x2 image holds 4 characters; the modal notice is closed as soon as it shows
                 Open(form, MakeImage(4, 2));
-                List<string> captions = new List<string>();
-                closer.Tick += (sender, e) =>
-                {
-                    foreach (Form open in Application.OpenForms)
-                        if (open != form)
-                        {
-                            captions.Add(open.Text);
-                            open.Close();
-                            return;
-                        }
-                };
-                closer.Start();
-                Get<TextBox>(form, "inputBox").Text = "abcdefghij";
-                closer.Stop();
+                List<string> captions = CloseWindows(form, () => Get<TextBox>(form, "inputBox").Text = "abcdefghij");
 
                 Assert.Equal(new[] { "Notice" }, captions);
                 Bitmap code = Get<Bitmap>(form, "code");
@@ -151,6 +160,9 @@ namespace Steganographer.Tests
             string saved = Path.Combine(dir, "out.png");
             using (StegForm form = new StegForm())
             {
+                // before an image is open there is nothing to save, and no dialog opens
+                Assert.Empty(CloseWindows(form, () => Call(form, "saveButton_Click", null, EventArgs.Empty)));
+
                 Open(form, MakeImage());
                 Get<TextBox>(form, "inputBox").Text = "Hello, world";
                 Get<SaveFileDialog>(form, "saveFileDialog1").FileName = saved;
