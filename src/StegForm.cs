@@ -128,16 +128,20 @@ namespace Steganographer
                 }
             }
 
-            // restore the pixel after the message and clear its bit representation
+            // restore the pixels after the message, as far as a longer message can have reached,
+            // and clear their bit representation
             x += 1;
             y += x / maxX;
             x %= maxX;
-            // With empty input this restores pixel 0,0.
-            if (y < maxY)
+            // With empty input this starts at pixel 0,0.
+            while (y < maxY && maxX * y + x < 2 * MAX_LENGTH)
             {
                 Color lastPixel = orig.GetPixel(x, y);
                 code.SetPixel(x, y, lastPixel);
                 bits.SetPixel(x, y, Color.FromArgb(0, 0, 0, 0));
+                x += 1;
+                y += x / maxX;
+                x %= maxX;
             }
 
             codeBox.Image = code;

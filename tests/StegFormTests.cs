@@ -135,6 +135,16 @@ namespace Steganographer.Tests
                 Assert.Equal(Color.FromArgb(201, 10, 0, 101), code.GetPixel(1, 0));
                 Assert.Equal(Color.FromArgb(255, 255, 0, 0), bits.GetPixel(0, 0));
                 Assert.Equal(Color.FromArgb(255, 0, 0, 255), bits.GetPixel(1, 0));
+
+                // deleting characters puts back the original pixels that they took
+                input.Text = "ABC";
+                input.Text = "A";
+                Bitmap orig = Get<Bitmap>(form, "orig");
+                for (int x = 2; x < 6; x++)
+                {
+                    Assert.Equal(orig.GetPixel(x, 0).ToArgb(), code.GetPixel(x, 0).ToArgb());
+                    Assert.Equal(0, bits.GetPixel(x, 0).ToArgb());
+                }
             }
         }
 
