@@ -236,8 +236,31 @@ namespace Steganographer
         /// </summary>
         private void openFileDialog1_FileOk(object sender, CancelEventArgs e)
         {
+            Bitmap file;
+            try
+            {
+                // read from a copy in memory, so the file is not held open and can be saved over
+                file = new Bitmap(new System.IO.MemoryStream(System.IO.File.ReadAllBytes(openFileDialog1.FileName)));
+                // Only 32bpp ARGB gives every pixel an alpha bit; indexed images can't be written at all.
+                if (file.PixelFormat != System.Drawing.Imaging.PixelFormat.Format32bppArgb)
+                    using (Bitmap read = file)
+                        file = new Bitmap(read);
+            }
+            catch (ArgumentException)
+            {
+                // not an image: say so and keep the dialog open
+                MessageBox.Show("Not an image!", "Notice", MessageBoxButtons.OK);
+                e.Cancel = true;
+                return;
+            }
+            // release the bitmaps of the image opened before, as all of them are replaced below
+            code?.Dispose();
+            orig?.Dispose();
+            bits?.Dispose();
+            readBits?.Dispose();
+
             // write -> original image
-            code = new Bitmap(openFileDialog1.FileName, false);
+            code = file;
             codeBox.Image = code;
 
             // The clone keeps the loaded pixels intact while code is being overwritten.

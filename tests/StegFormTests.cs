@@ -39,15 +39,18 @@ namespace Steganographer.Tests
             typeof(StegForm).GetMethod(name, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, args);
         }
 
-        /// <summary>A 32-bit ARGB PNG whose pixels all differ in their channels.</summary>
-        private string MakeImage(int width = Width, int height = Height)
+        /// <summary>
+        /// A PNG whose pixels all differ in their channels; an indexed one is all its first colour.
+        /// </summary>
+        private string MakeImage(int width = Width, int height = Height, PixelFormat format = PixelFormat.Format32bppArgb)
         {
-            string path = Path.Combine(dir, "in.png");
-            using (Bitmap image = new Bitmap(width, height, PixelFormat.Format32bppArgb))
+            string path = Path.Combine(dir, format + ".png");
+            using (Bitmap image = new Bitmap(width, height, format))
             {
-                for (int y = 0; y < height; y++)
-                    for (int x = 0; x < width; x++)
-                        image.SetPixel(x, y, Color.FromArgb(200 + x, 10 * x + y, 3 * y, 100 + x + y));
+                if (format != PixelFormat.Format8bppIndexed)
+                    for (int y = 0; y < height; y++)
+                        for (int x = 0; x < width; x++)
+                            image.SetPixel(x, y, Color.FromArgb(200 + x, 10 * x + y, 3 * y, 100 + x + y));
                 image.Save(path, ImageFormat.Png);
             }
             return path;
@@ -113,6 +116,34 @@ namespace Steganographer.Tests
                 Get<TextBox>(form, "inputBox").Text = "A";
                 Assert.Equal(Color.FromArgb(200, 0, 0, 100), ((Bitmap)Get<PictureBox>(form, "origBox").Image).GetPixel(0, 0));
                 Assert.Equal(Color.FromArgb(201, 1, 0, 100), ((Bitmap)Get<PictureBox>(form, "codeBox").Image).GetPixel(0, 0));
+            }
+        }
+
+        [Fact]
+        public void Open_MakesImagesWithoutAlphaWritable_AndRefusesAFileThatIsNoImage()
+        {
+            using (StegForm form = new StegForm())
+            {
+                Open(form, MakeImage());
+                Bitmap first = Get<Bitmap>(form, "code");
+                // 'H' is 01001000: the top bit of its second nibble makes the alpha of pixel 1,0 even
+                foreach (PixelFormat format in new[] { PixelFormat.Format24bppRgb, PixelFormat.Format8bppIndexed })
+                {
+                    Open(form, MakeImage(format: format));
+                    Get<TextBox>(form, "inputBox").Text = "H";
+                    Assert.Equal("0000", LowBits(Get<Bitmap>(form, "code").GetPixel(1, 0)));
+                }
+                // the bitmaps of the image opened before are released
+                Assert.Throws<ArgumentException>(() => first.Width);
+
+                string text = Path.Combine(dir, "text.png");
+                File.WriteAllText(text, "no image");
+                Get<OpenFileDialog>(form, "openFileDialog1").FileName = text;
+                CancelEventArgs args = new CancelEventArgs();
+                Assert.Equal(new[] { "Notice" }, CloseWindows(form, () => Call(form, "openFileDialog1_FileOk", null, args)));
+                // the dialog stays open and the image opened before stays in place
+                Assert.True(args.Cancel);
+                Assert.Equal(new Size(Width, Height), Get<PictureBox>(form, "codeBox").Image.Size);
             }
         }
 
