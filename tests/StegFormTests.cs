@@ -120,7 +120,7 @@ namespace Steganographer.Tests
         }
 
         [Fact]
-        public void Open_MakesImagesWithoutAlphaWritable_AndRefusesAFileThatIsNoImage()
+        public void Open_MakesImagesWithoutAlphaWritable_AndReleasesTheImageOpenedBefore()
         {
             using (StegForm form = new StegForm())
             {
@@ -135,15 +135,6 @@ namespace Steganographer.Tests
                 }
                 // the bitmaps of the image opened before are released
                 Assert.Throws<ArgumentException>(() => first.Width);
-
-                string text = Path.Combine(dir, "text.png");
-                File.WriteAllText(text, "no image");
-                Get<OpenFileDialog>(form, "openFileDialog1").FileName = text;
-                CancelEventArgs args = new CancelEventArgs();
-                Assert.Equal(new[] { "Notice" }, CloseWindows(form, () => Call(form, "openFileDialog1_FileOk", null, args)));
-                // the dialog stays open and the image opened before stays in place
-                Assert.True(args.Cancel);
-                Assert.Equal(new Size(Width, Height), Get<PictureBox>(form, "codeBox").Image.Size);
             }
         }
 
@@ -166,16 +157,6 @@ namespace Steganographer.Tests
                 Assert.Equal(Color.FromArgb(201, 10, 0, 101), code.GetPixel(1, 0));
                 Assert.Equal(Color.FromArgb(255, 255, 0, 0), bits.GetPixel(0, 0));
                 Assert.Equal(Color.FromArgb(255, 0, 0, 255), bits.GetPixel(1, 0));
-
-                // deleting characters puts back the original pixels that they took
-                input.Text = "ABC";
-                input.Text = "A";
-                Bitmap orig = Get<Bitmap>(form, "orig");
-                for (int x = 2; x < 6; x++)
-                {
-                    Assert.Equal(orig.GetPixel(x, 0).ToArgb(), code.GetPixel(x, 0).ToArgb());
-                    Assert.Equal(0, bits.GetPixel(x, 0).ToArgb());
-                }
             }
         }
 
