@@ -136,8 +136,7 @@ namespace Steganographer
             // With empty input this starts at pixel 0,0.
             while (y < maxY && maxX * y + x < 2 * MAX_LENGTH)
             {
-                Color lastPixel = orig.GetPixel(x, y);
-                code.SetPixel(x, y, lastPixel);
+                code.SetPixel(x, y, orig.GetPixel(x, y));
                 bits.SetPixel(x, y, Color.FromArgb(0, 0, 0, 0));
                 x += 1;
                 y += x / maxX;
@@ -328,7 +327,7 @@ namespace Steganographer
 
             PictureBox pb = sender as PictureBox;
 
-            if (!((pb as PictureBox).Image is Bitmap))
+            if (!(pb.Image is Bitmap))
                 return;
 
             // get a hold on the picturebox and its current pointer
@@ -342,7 +341,7 @@ namespace Steganographer
                 return;
 
             // get the color for the current position
-            Color color = (pb.Image as Bitmap).GetPixel(point.X, point.Y);
+            Color color = image.GetPixel(point.X, point.Y);
             
             // collect the least significant bit of each channel
             string v = "";
