@@ -86,25 +86,25 @@ namespace Steganographer
                 else
                 {
                     // convert the character to a binary representation, and pad it
-                    string intString = Convert.ToString((int)input[i], 2).PadLeft(8, '0');
+                    string byteString = Convert.ToString((int)input[i], 2).PadLeft(8, '0');
                     // The top bit of each nibble goes into the alpha LSB inverted, and the reader
                     // inverts it back. For 7-bit characters the first pixel therefore keeps an
-                    // alpha of 255. Example: 'A' is 01000001, which gives term1=1, r1=1, g1=0,
-                    // b1=0 and term2=1, r2=0, g2=0, b2=1.
-                    int term1 = 1 - (intString[0] - '0'), term2 = 1 - (intString[4] - '0');
-                    int r1 = intString[1] - '0', r2 = intString[5] - '0';
-                    int g1 = intString[2] - '0', g2 = intString[6] - '0';
-                    int b1 = intString[3] - '0', b2 = intString[7] - '0';
+                    // alpha of 255. Example: 'A' is 01000001, which gives a1=1, r1=1, g1=0,
+                    // b1=0 and a2=1, r2=0, g2=0, b2=1.
+                    int a1 = 1 - (byteString[0] - '0'), a2 = 1 - (byteString[4] - '0');
+                    int r1 = byteString[1] - '0', r2 = byteString[5] - '0';
+                    int g1 = byteString[2] - '0', g2 = byteString[6] - '0';
+                    int b1 = byteString[3] - '0', b2 = byteString[7] - '0';
 
-                    Color orgPixel = orig.GetPixel(x, y);
+                    Color origPixel = orig.GetPixel(x, y);
                     // Halving and doubling clears the LSB before the bit is added. For example,
                     // 201/2*2 = 200, so a bit of 1 gives 201 and a bit of 0 gives 200.
-                    Color color = Color.FromArgb(orgPixel.A / 2 * 2 + term1, orgPixel.R / 2 * 2 + r1, orgPixel.G / 2 * 2 + g1, orgPixel.B / 2 * 2 + b1);
+                    Color color = Color.FromArgb(origPixel.A / 2 * 2 + a1, origPixel.R / 2 * 2 + r1, origPixel.G / 2 * 2 + g1, origPixel.B / 2 * 2 + b1);
                     code.SetPixel(x, y, color);
 
-                    // Alpha is 255 when term is 1 and 127 when term is 0. Each colour channel is
+                    // Alpha is 255 for an alpha bit of 1 and 127 for 0. Each colour channel is
                     // fully on for a 1 bit and off for a 0 bit.
-                    color = Color.FromArgb(term1 * 128 + 127, r1 * 255, g1 * 255, b1 * 255);
+                    color = Color.FromArgb(a1 * 128 + 127, r1 * 255, g1 * 255, b1 * 255);
                     bits.SetPixel(x, y, color);
 
                     x += 1;
@@ -118,11 +118,11 @@ namespace Steganographer
                     }
                     else
                     {
-                        orgPixel = orig.GetPixel(x, y);
-                        color = Color.FromArgb(orgPixel.A / 2 * 2 + term2, orgPixel.R / 2 * 2 + r2, orgPixel.G / 2 * 2 + g2, orgPixel.B / 2 * 2 + b2);
+                        origPixel = orig.GetPixel(x, y);
+                        color = Color.FromArgb(origPixel.A / 2 * 2 + a2, origPixel.R / 2 * 2 + r2, origPixel.G / 2 * 2 + g2, origPixel.B / 2 * 2 + b2);
                         code.SetPixel(x, y, color);
 
-                        color = Color.FromArgb(term2 * 128 + 127, r2 * 255, g2 * 255, b2 * 255);
+                        color = Color.FromArgb(a2 * 128 + 127, r2 * 255, g2 * 255, b2 * 255);
                         bits.SetPixel(x, y, color);
                     }
                 }
@@ -164,7 +164,7 @@ namespace Steganographer
             int numOfChars = maxX * maxY / 2;
 
             // prepare intermediate values
-            int term1, term2, r1, g1, b1, r2, g2, b2;
+            int a1, a2, r1, g1, b1, r2, g2, b2;
             string byteString;
 
             // There is no length marker or terminator. Up to MAX_LENGTH characters are always
@@ -177,36 +177,36 @@ namespace Steganographer
                 x %= maxX;
                 // Reads from orig, so the message shown is the one in the opened file, not the
                 // text being typed.
-                Color orgPixel = orig.GetPixel(x, y);
-                term1 = orgPixel.A % 2;
-                r1 = orgPixel.R % 2;
-                g1 = orgPixel.G % 2;
-                b1 = orgPixel.B % 2;
+                Color origPixel = orig.GetPixel(x, y);
+                a1 = origPixel.A % 2;
+                r1 = origPixel.R % 2;
+                g1 = origPixel.G % 2;
+                b1 = origPixel.B % 2;
 
-                Color color = Color.FromArgb(term1 * 128 + 127, r1 * 255, g1 * 255, b1 * 255);
+                Color color = Color.FromArgb(a1 * 128 + 127, r1 * 255, g1 * 255, b1 * 255);
                 readBits.SetPixel(x, y, color);
 
                 // get the second color
                 x += 1;
                 y += x / maxX;
                 x %= maxX;
-                orgPixel = orig.GetPixel(x, y);
-                term2 = orgPixel.A % 2;
-                r2 = orgPixel.R % 2;
-                g2 = orgPixel.G % 2;
-                b2 = orgPixel.B % 2;
+                origPixel = orig.GetPixel(x, y);
+                a2 = origPixel.A % 2;
+                r2 = origPixel.R % 2;
+                g2 = origPixel.G % 2;
+                b2 = origPixel.B % 2;
 
-                color = Color.FromArgb(term2 * 128 + 127, r2 * 255, g2 * 255, b2 * 255);
+                color = Color.FromArgb(a2 * 128 + 127, r2 * 255, g2 * 255, b2 * 255);
                 readBits.SetPixel(x, y, color);
 
                 byteString = "";
                 // Undoes the inversion of the alpha bit applied by the writer, keeping the most
                 // significant bit first.
-                byteString += (1 - term1);
+                byteString += (1 - a1);
                 byteString += r1;
                 byteString += g1;
                 byteString += b1;
-                byteString += (1 - term2);
+                byteString += (1 - a2);
                 byteString += r2;
                 byteString += g2;
                 byteString += b2;
