@@ -65,7 +65,7 @@ namespace Steganographer
 
             string input = inputBox.Text;
 
-              // start at 0,0 and proceed iteratively along the image
+            // start at 0,0 and proceed iteratively along the image
             int x = -1, y = 0;
 
             // each character takes two pixels, we limit it for performance
@@ -73,9 +73,9 @@ namespace Steganographer
             {
                 // Starting x at -1 makes the first step land on 0,0. With maxX=100, x=99 steps to
                 // 100, which adds 1 to y and wraps x to 0.
-                x  += 1;
-                y  += x / maxX;
-                x  %= maxX;
+                x += 1;
+                y += x / maxX;
+                x %= maxX;
                 // notify if we run past the last pixel
                 if (y >= maxY)
                 {
